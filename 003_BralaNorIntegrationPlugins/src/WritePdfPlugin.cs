@@ -81,7 +81,7 @@ namespace BralaNor.Integration.Plugins
             _writer = PdfWriter.GetInstance(_doc, pPdfOutputStream);
             // Makes viewers show the bookmark panel on open, where the per-page outlines appear.
             _writer.ViewerPreferences = PdfWriter.PageModeUseOutlines;
-            _doc.SetPageSize(PageSize.LETTER);
+            _doc.SetPageSize(PageSize.Letter);
             _doc.SetMargins(SideMargin, SideMargin, HeaderFontSize, BottomMargin);
             _doc.Open();
 
@@ -204,7 +204,7 @@ namespace BralaNor.Integration.Plugins
         public void AppendHtml(TextReader pHtmlReader, string pTitle)
         {
             // Reset to letter size because an earlier image page may have changed the page size.
-            _doc.SetPageSize(PageSize.LETTER);
+            _doc.SetPageSize(PageSize.Letter);
             _doc.NewPage();
             AddPageHeader(pTitle);
             // The bookmark is added after NewPage so it points at this new page's number.
@@ -222,7 +222,7 @@ namespace BralaNor.Integration.Plugins
 
             // HTMLWorker adds the parsed elements straight to _doc, flowing onto further pages if
             // the HTML is long.
-            HTMLWorker worker = new HTMLWorker(_doc);
+            HtmlWorker worker = new HtmlWorker(_doc);
             worker.Parse(pHtmlReader);
             worker.Close();
         }
@@ -296,7 +296,7 @@ namespace BralaNor.Integration.Plugins
         public void AppendTextFile(FileInfo pFile)
         {
             // Same page setup as AppendHtml: letter size, new page, then title and bookmark.
-            _doc.SetPageSize(PageSize.LETTER);
+            _doc.SetPageSize(PageSize.Letter);
             _doc.NewPage();
             AddPageHeader(pFile.Name);
             AddPageBookmark(pFile.Name);
@@ -326,7 +326,7 @@ namespace BralaNor.Integration.Plugins
                 return;
             }
 
-            _doc.SetPageSize(PageSize.LETTER);
+            _doc.SetPageSize(PageSize.Letter);
             _doc.NewPage();
             // The header alone doesn't count as content, so the page is marked used to keep it.
             _writer.PageEmpty = false;
@@ -361,7 +361,7 @@ namespace BralaNor.Integration.Plugins
                 PdfFileSpecification fileSpec = PdfFileSpecification.FileEmbedded(_writer, file.FullName, file.Name, null);
                 PdfAnnotation annot = PdfAnnotation.CreateFileAttachment(_writer, paperClip, null, fileSpec);
                 // Sets the icon name the viewer draws for the attachment annotation.
-                annot.Put(PdfName.NAME, new PdfString("Paperclip"));
+                annot.Put(PdfName.Name, new PdfString("Paperclip"));
                 _writer.AddAnnotation(annot);
 
                 // Add a bookmark pointing at the attachment link. 
