@@ -39,7 +39,7 @@ namespace BralaNor.Global.Log
 
         public void Log (string pMessage, LogLevel pLevel, Exception pException)
         {
-            Console.Write (NorraTixHelper.Format (new LogItem (pMessage, pLevel, pException)));
+            Console.WriteLine (NorraTixHelper.Format (new LogItem (pMessage, pLevel, pException)));
         }
     }
 }

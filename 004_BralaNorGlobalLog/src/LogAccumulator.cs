@@ -53,6 +53,7 @@ namespace BralaNor.Global.Log
         public void Clear()
         {
             _items.Clear();
+            _highestObservedLevel = LogLevel.Trace;
         }
 
 
