@@ -112,6 +112,8 @@ namespace StubServices
                     writer.WriteStartElement("soap", "Fault", SoapNamespace);
                     writer.WriteElementString("faultcode", "soap:Server");
                     writer.WriteElementString("faultstring", ex.Message);
+                    // A fault without detail would tell the client that a header failed.
+                    writer.WriteElementString("detail", "");
                     writer.WriteEndElement();
                 }
                 writer.WriteEndElement();
