@@ -144,6 +144,13 @@ public class PdfTests : IDisposable
         Assert.Equal("already here", File.ReadAllText(Path.Combine(_folder, "form42")));
     }
 
+    [Fact]
+    public void PdfWithNoPagesFailsInsteadOfReportingSuccess()
+    {
+        Assert.Equal(ProcessResult.CommitFailed, Run("<fileName>out.pdf</fileName><pages>5</pages>"));
+        Assert.Contains("Error: Could not write PDF. Caught IOException: The document has no pages.", _log);
+    }
+
     [Theory]
     [InlineData("false", false)]
     [InlineData("sometimes", true)]

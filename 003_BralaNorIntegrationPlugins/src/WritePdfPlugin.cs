@@ -650,6 +650,10 @@ namespace BralaNor.Integration.Plugins
                             }
                         }
                     }
+
+                    // Closed here rather than by Dispose, which only logs, so a PDF that can't be
+                    // finished, such as one with no pages, reaches the catch below.
+                    pdfBuilder.Close();
                 }
             }
             catch (Exception ex)
