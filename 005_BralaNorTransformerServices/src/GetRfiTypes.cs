@@ -4,231 +4,132 @@
  * that the operations send and receive.
  */
 namespace BralaNor.Transformer.Services {
-    public delegate void ListRfiContentCompletedEventHandler(object sender, ListRfiContentCompletedEventArgs e);
-    
-    public class ListRfiContentCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    /// <summary>
+    /// Event arguments of an XxxCompleted event: Result reads the operation's return value, or
+    /// raises the call's error or cancellation.
+    /// </summary>
+    public abstract class RfiCompletedEventArgs<T> : System.ComponentModel.AsyncCompletedEventArgs {
         
         private object[] results;
         
-        internal ListRfiContentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal RfiCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
             this.results = results;
         }
         
-        public string[] Result {
+        public T Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[0]));
+                return ((T)(this.results[0]));
             }
+        }
+    }
+    
+    public delegate void ListRfiContentCompletedEventHandler(object sender, ListRfiContentCompletedEventArgs e);
+    
+    public class ListRfiContentCompletedEventArgs : RfiCompletedEventArgs<string[]> {
+        
+        internal ListRfiContentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void ListRecentSentFormsCompletedEventHandler(object sender, ListRecentSentFormsCompletedEventArgs e);
     
-    public class ListRecentSentFormsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class ListRecentSentFormsCompletedEventArgs : RfiCompletedEventArgs<RfiContentId[]> {
         
         internal ListRecentSentFormsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RfiContentId[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RfiContentId[])(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetDetailsForMatchingRfisCompletedEventHandler(object sender, GetDetailsForMatchingRfisCompletedEventArgs e);
     
-    public class GetDetailsForMatchingRfisCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetDetailsForMatchingRfisCompletedEventArgs : RfiCompletedEventArgs<RfiDetail[]> {
         
         internal GetDetailsForMatchingRfisCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RfiDetail[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RfiDetail[])(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetDetailsForMatchingRfisByIntegrationSequenceCompletedEventHandler(object sender, GetDetailsForMatchingRfisByIntegrationSequenceCompletedEventArgs e);
     
-    public class GetDetailsForMatchingRfisByIntegrationSequenceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetDetailsForMatchingRfisByIntegrationSequenceCompletedEventArgs : RfiCompletedEventArgs<RfiDetail[]> {
         
         internal GetDetailsForMatchingRfisByIntegrationSequenceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RfiDetail[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RfiDetail[])(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetRenderedRfiContentItemCompletedEventHandler(object sender, GetRenderedRfiContentItemCompletedEventArgs e);
     
-    public class GetRenderedRfiContentItemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetRenderedRfiContentItemCompletedEventArgs : RfiCompletedEventArgs<byte[]> {
         
         internal GetRenderedRfiContentItemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public byte[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((byte[])(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetRenderedRfiContentItemWithParametersCompletedEventHandler(object sender, GetRenderedRfiContentItemWithParametersCompletedEventArgs e);
     
-    public class GetRenderedRfiContentItemWithParametersCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetRenderedRfiContentItemWithParametersCompletedEventArgs : RfiCompletedEventArgs<byte[]> {
         
         internal GetRenderedRfiContentItemWithParametersCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public byte[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((byte[])(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetRenderedRfiContentItemEnvelopeCompletedEventHandler(object sender, GetRenderedRfiContentItemEnvelopeCompletedEventArgs e);
     
-    public class GetRenderedRfiContentItemEnvelopeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetRenderedRfiContentItemEnvelopeCompletedEventArgs : RfiCompletedEventArgs<byte[]> {
         
         internal GetRenderedRfiContentItemEnvelopeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public byte[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((byte[])(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetRenderedRfiContentItemEnvelopeWithParametersCompletedEventHandler(object sender, GetRenderedRfiContentItemEnvelopeWithParametersCompletedEventArgs e);
     
-    public class GetRenderedRfiContentItemEnvelopeWithParametersCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetRenderedRfiContentItemEnvelopeWithParametersCompletedEventArgs : RfiCompletedEventArgs<byte[]> {
         
         internal GetRenderedRfiContentItemEnvelopeWithParametersCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public byte[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((byte[])(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetRenderedRfiEnvelopeCompletedEventHandler(object sender, GetRenderedRfiEnvelopeCompletedEventArgs e);
     
-    public class GetRenderedRfiEnvelopeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetRenderedRfiEnvelopeCompletedEventArgs : RfiCompletedEventArgs<RenderedRfiWithIndex> {
         
         internal GetRenderedRfiEnvelopeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RenderedRfiWithIndex Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RenderedRfiWithIndex)(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetIntegrationSequenceForPKIdCompletedEventHandler(object sender, GetIntegrationSequenceForPKIdCompletedEventArgs e);
     
-    public class GetIntegrationSequenceForPKIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetIntegrationSequenceForPKIdCompletedEventArgs : RfiCompletedEventArgs<int> {
         
         internal GetIntegrationSequenceForPKIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetRfiEnvelopeCompletedEventHandler(object sender, GetRfiEnvelopeCompletedEventArgs e);
     
-    public class GetRfiEnvelopeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetRfiEnvelopeCompletedEventArgs : RfiCompletedEventArgs<byte[]> {
         
         internal GetRfiEnvelopeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public byte[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((byte[])(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
     public delegate void GetFormTemplateCompletedEventHandler(object sender, GetFormTemplateCompletedEventArgs e);
     
-    public class GetFormTemplateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
+    public class GetFormTemplateCompletedEventArgs : RfiCompletedEventArgs<byte[]> {
         
         internal GetFormTemplateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public byte[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((byte[])(this.results[0]));
-            }
+                base(results, exception, cancelled, userState) {
         }
     }
     
