@@ -220,7 +220,7 @@ namespace BralaNor.Integration.Plugins
             _writer.PageEmpty = false;
             _doc.Add(p);
 
-            // HTMLWorker adds the parsed elements straight to _doc, flowing onto further pages if
+            // HtmlWorker adds the parsed elements straight to _doc, flowing onto further pages if
             // the HTML is long.
             HtmlWorker worker = new HtmlWorker(_doc);
             worker.Parse(pHtmlReader);
@@ -349,7 +349,7 @@ namespace BralaNor.Integration.Plugins
                 Paragraph p = new Paragraph(file.Name, _font);
                 p.SpacingBefore = indent;
                 p.IndentationLeft = 24;
-                ((Chunk)p.Chunks[0]).SetLocalDestination(file.Name);
+                p.Chunks[0].SetLocalDestination(file.Name);
                 // The named destination set on this entry's first chunk is what the bookmark at
                 // the end of the loop jumps to.
                 _doc.Add(p);
